@@ -53,7 +53,7 @@ namespace LorriTo
 					// Rotate takes degrees, so the speed is scaled by 57.29578 degrees per radian
 					// to match the heading turns; rotationSpeed 1 gives about 57.3 degrees per
 					// second.
-					RotorParent.transform.Rotate(Vector3.right * 57.29578f * rotationSpeed * TimeWarp.deltaTime);
+					RotorParent.transform.Rotate(Vector3.right * Mathf.Rad2Deg * rotationSpeed * TimeWarp.deltaTime);
 				}
 				
 			}
@@ -61,7 +61,7 @@ namespace LorriTo
 			{
 				if (HullCam.camActive)
 				{
-					RotorParent.transform.Rotate(Vector3.right * 57.29578f * -rotationSpeed * TimeWarp.deltaTime);
+					RotorParent.transform.Rotate(Vector3.right * Mathf.Rad2Deg * -rotationSpeed * TimeWarp.deltaTime);
 				}
 				
 			}
@@ -70,7 +70,7 @@ namespace LorriTo
 				print(Input.GetAxis("Mouse X"));
 				RotorParent.transform.RotateAround(part.transform.forward, Input.GetAxis("Mouse X") * TimeWarp.deltaTime);
 				print(Input.GetAxis("Mouse Y"));
-				RotorParent.transform.Rotate(Vector3.right * Input.GetAxis("Mouse Y") * -57.29578f * TimeWarp.deltaTime);
+				RotorParent.transform.Rotate(Vector3.right * Input.GetAxis("Mouse Y") * -Mathf.Rad2Deg * TimeWarp.deltaTime);
 
 			}
 			if (Input.GetKey(GameSettings.CAMERA_RESET.primary) && HullCam.camActive)

@@ -47,6 +47,11 @@ namespace UnityEngine
 		public static float GetAxis(string name) => held.GetValueOrDefault(name);
 	}
 
+	static class Mathf
+	{
+		public const float Rad2Deg = 57.29578f;
+	}
+
 	static class Time
 	{
 		public static float deltaTime = 1 / 60f;
